@@ -80,6 +80,10 @@ namespace QRPrint
 
         private GrapeCity.ActiveReports.Viewer.Win.Viewer viewer1;
         /// <summary>
+        /// The report shown, with the images loaded into it; both are released with the form.
+        /// </summary>
+        private GrapeCity.ActiveReports.SectionReport PrintReport;
+        /// <summary>
         /// 必要なデザイナ変数です。
         /// </summary>
         private System.ComponentModel.Container components = null;
@@ -102,6 +106,17 @@ namespace QRPrint
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (PrintReport != null)
+                {
+                    foreach (ARControl control in PrintReport.Sections["Detail"].Controls)
+                    {
+                        if (control is Picture && ((Picture)control).Image != null)
+                        {
+                            ((Picture)control).Image.Dispose();
+                        }
+                    }
+                    PrintReport.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -158,6 +173,7 @@ namespace QRPrint
                 // ≈ 0.394 in and 9.64/2.54 ≈ 3.795 in. Control names must match those in the
                 // Detail section of A4_12.
                 A4_12 PrintReport_12 = new A4_12();
+                PrintReport = PrintReport_12;
 
                 ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox3"]).Text = strCaption;
                 ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox4"]).Text = strCaption;
@@ -283,6 +299,7 @@ namespace QRPrint
                 // puts the last copy at 14.99/2.54 ≈ 5.90 in. Control names must match those in
                 // the Detail section of A4_44.
                 A4_44 PrintReport_44 = new A4_44();
+                PrintReport = PrintReport_44;
 
                 ((TextBox)PrintReport_44.Sections["Detail"].Controls["TextBox5"]).Text = strCaption;
                 ((TextBox)PrintReport_44.Sections["Detail"].Controls["TextBox6"]).Text = strCaption;

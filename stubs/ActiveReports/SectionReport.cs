@@ -6,7 +6,7 @@ using GrapeCity.ActiveReports.SectionReportModel;
 
 namespace GrapeCity.ActiveReports
 {
-    public class SectionReport
+    public class SectionReport : IDisposable
     {
         public SectionCollection Sections { get; } = new SectionCollection();
         public PageSettings PageSettings { get; } = new PageSettings();
@@ -47,6 +47,12 @@ namespace GrapeCity.ActiveReports
                 }
                 top += detail.Height;
             }
+        }
+
+        /// <summary>Releases the document that Run made.</summary>
+        public void Dispose()
+        {
+            Document = null;
         }
     }
 

@@ -78,6 +78,7 @@ namespace QRPrint.Tests
             AssertGrid(captions, 1.36F + 3.5F, 2.62F + 0.3F, 8.64F, 4.23F, 2, 6);
             AssertCaptions(captions, 4.8F, 1.2F);
             Assert.Equal(24, Named<Picture>(page, "Picture").Count(picture => picture.Image != null));
+            Assert.All(Named<Picture>(page, "Picture"), picture => Assert.Throws<ArgumentException>(() => picture.Image.Width));
             AssertGrid(Named<Picture>(page, "Picture3", "Picture4"), 1.36F + 6.1F, 2.62F + 1.8F, 8.64F, 4.23F, 2, 6);
         }
 
@@ -112,6 +113,7 @@ namespace QRPrint.Tests
             AssertGrid(captions, 0.94F + 2.4F, 1.08F + 0.6F, 4.83F, 2.54F, 4, 11);
             AssertCaptions(captions, 2.3F, 0.6F);
             Assert.Equal(88, Named<Picture>(page, "Picture").Count(picture => picture.Image != null));
+            Assert.All(Named<Picture>(page, "Picture"), picture => Assert.Throws<ArgumentException>(() => picture.Image.Width));
             AssertGrid(Named<Picture>(page, "Picture5", "Picture6", "Picture7", "Picture8"), 0.94F + 3.5F, 1.08F + 1.2F, 4.83F, 2.54F, 4, 11);
         }
 
