@@ -111,9 +111,9 @@ namespace QRPrint
                 {
                     foreach (ARControl control in PrintReport.Sections["Detail"].Controls)
                     {
-                        if (control is Picture && ((Picture)control).Image != null)
+                        if (control is Picture picture && picture.Image != null)
                         {
-                            ((Picture)control).Image.Dispose();
+                            picture.Image.Dispose();
                         }
                     }
                     PrintReport.Dispose();
