@@ -219,12 +219,12 @@ namespace QRPrint
                     if (UrlPrint1)
                     {
                         ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Text = "http://seica.info No." + strCatalogNo;
-                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Width = (float)2.125;
+                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Width = 2.125F;
                     }
                     else
                     {
                         ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Text = strCatalogNo;
-                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Width = (float)0.7;
+                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Width = 0.7F;
                     }
                     ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Top = flo12CatTop / (float)2.54;
                     ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox1"]).Left = flo12CatLeft / (float)2.54;
@@ -244,12 +244,12 @@ namespace QRPrint
                     if (UrlPrint1)
                     {
                         ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Text = "http://seica.info No." + strCatalogNo;
-                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Width = (float)2.125;
+                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Width = 2.125F;
                     }
                     else
                     {
                         ((TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Text = strCatalogNo;
-                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Width = (float)0.7;
+                        ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Width = 0.7F;
                     }
                     ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Top = flo12CatTop / (float)2.54;
                     ((ARControl)(TextBox)PrintReport_12.Sections["Detail"].Controls["TextBox2"]).Left = (8.64F + flo12CatLeft) / (float)2.54;
@@ -270,11 +270,11 @@ namespace QRPrint
                 }
                 else
                 {
-                    PrintReport_12.PageSettings.Margins.Top = (float)0;
+                    PrintReport_12.PageSettings.Margins.Top = 0;
                 }
                 // Bottom and right margins are always zero, so the label grid is placed only from
                 // the top and left.
-                PrintReport_12.PageSettings.Margins.Bottom = (float)0;
+                PrintReport_12.PageSettings.Margins.Bottom = 0;
                 // Left margin follows the same rule with a base of 1.86 cm, clamped at zero. An
                 // offset of -0.5 gives 1.36 cm, about 0.535 inch.
                 if (1.86F + flo12Left > 0)
@@ -283,9 +283,9 @@ namespace QRPrint
                 }
                 else
                 {
-                    PrintReport_12.PageSettings.Margins.Left = (float)0;
+                    PrintReport_12.PageSettings.Margins.Left = 0;
                 }
-                PrintReport_12.PageSettings.Margins.Right = (float)0;
+                PrintReport_12.PageSettings.Margins.Right = 0;
                 // Every control and margin must be set before Run, which builds the pages.
                 // Document is assigned only after Run.
                 PrintReport_12.Run();
@@ -424,9 +424,9 @@ namespace QRPrint
                 }
                 else
                 {
-                    PrintReport_44.PageSettings.Margins.Top = (float)0;
+                    PrintReport_44.PageSettings.Margins.Top = 0;
                 }
-                PrintReport_44.PageSettings.Margins.Bottom = (float)0;
+                PrintReport_44.PageSettings.Margins.Bottom = 0;
                 // The base left margin here is 0.84 cm, clamped at zero the same way.
                 if (0.84F + flo44Left > 0)
                 {
@@ -434,9 +434,9 @@ namespace QRPrint
                 }
                 else
                 {
-                    PrintReport_44.PageSettings.Margins.Left = (float)0;
+                    PrintReport_44.PageSettings.Margins.Left = 0;
                 }
-                PrintReport_44.PageSettings.Margins.Right = (float)0;
+                PrintReport_44.PageSettings.Margins.Right = 0;
                 PrintReport_44.Run();
                 viewer1.Document = PrintReport_44.Document;
                 this.viewer1.ReportViewer.Zoom = -2;
